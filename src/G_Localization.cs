@@ -86,8 +86,7 @@ namespace G_Engine
         /// </summary>
         public static string GetLocalization(string key, int arg0)
         {
-            string strLocalization = "";
-            strLocalization = GetLocalization(key);
+            string strLocalization = GetLocalization(key);
             return string.Format(strLocalization, arg0);
         }
     }
